@@ -8,8 +8,7 @@ public class gameManager : MonoBehaviour {
 	public GameObject SkipBtn;
 	// Use this for initialization
 	void Start () {
-		// Heli flyover starts 22 s after load; GameStart follows 20 s later, so play begins at 42
-		// s.
+		// Heli flyover starts 22 s after load; GameStart follows 20 s later, so play begins at 42 s.
 		Invoke ("introHeli", 22f);
 	}
 	

@@ -20,8 +20,7 @@ public class gateOperner : MonoBehaviour {
 	{
 		if (Application.loadedLevel == 3) {
 			triggerCount++;
-			// On level 3 only the first trigger entry is checked; later entries never change the
-			// gate.
+			// On level 3 only the first trigger entry is checked; later entries never change the gate.
 			if (triggerCount==1) {
 			if (col.gameObject.tag == "Player" || col.gameObject.tag == "NPCs") {
 				anim.enabled = true;

@@ -27,8 +27,7 @@ public class missionClear : MonoBehaviour {
 
 	void ExitOver()
 	{
-		// Progress only moves forward: build index 4 stores level 3, and a higher stored value is
-		// kept.
+		// Progress only moves forward: build index 4 stores level 3, and a higher stored value is kept.
 		if (PlayerPrefs.GetInt("level",0) <= Application.loadedLevel - 1) {
 			PlayerPrefs.SetInt("level",Application.loadedLevel - 1);
 		}
